@@ -1,6 +1,7 @@
 namespace SecondLife {
     
     public partial class XEngineScript:OpenSim.Region.ScriptEngine.XEngine.ScriptBase.XEngineScriptBase {
+        public OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger ch, side;
         
         public XEngineScript(System.Threading.WaitHandle coopSleepHandle) : 
                 base(coopSleepHandle) {
